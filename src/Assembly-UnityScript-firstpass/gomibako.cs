@@ -1,0 +1,35 @@
+using System;
+using UnityEngine;
+using Boo.Lang.Runtime;
+using UnityScript.Lang;
+using Boo.Lang;
+
+
+[Serializable]
+
+public class gomibako : MonoBehaviour
+{
+	
+	public int sa;
+	
+	public gomibako()
+	{
+	}
+	
+	public virtual  void Start()
+	{
+	}
+	
+	public virtual  void Update()
+	{
+		this.sa = (int) (((float) ugoki.takasa - ((Component) this).transform.position.y));
+		if (((Component) this).transform.position.z == 0 && this.sa < -30)
+		{
+			UnityEngine.Object.Destroy(((Component) this).gameObject);
+		}
+	}
+	
+	public virtual  void Main()
+	{
+	}
+}

@@ -1,0 +1,42 @@
+using UnityEngine;
+
+public class migikara : MonoBehaviour {
+	public AudioClip koukaon;
+	
+	private int on;
+	
+	public migikara () {
+	}
+	
+	public virtual  void hukusei() {
+		var poitionObject = GameObject.Find("mukikaeru1");
+		GameObject lancher=Instantiate(poitionObject,new Vector3(transform.position.x,transform.position.y,transform.position.z),Quaternion.identity)as GameObject;
+		
+	}
+	public virtual  void hukusei2() {
+		var poitionObject = GameObject.Find("mukikaeru3");
+		GameObject lancher=Instantiate(poitionObject,new Vector3(transform.position.x,transform.position.y,transform.position.z),Quaternion.identity)as GameObject;
+		
+	}
+	public virtual  void OnTriggerEnter( Collider collider   ){
+		
+		if( collider.GetComponent(typeof(kabe))==null ){ 
+		}else on=1; 
+		if( collider.GetComponent(typeof(hidarikara))==null ){ 
+		}else on=2; 
+		if(on==1){
+			if(koukaon){audio.clip = koukaon;audio.Play ();}
+			hukusei();
+			on=0;
+		}
+		if(on==2){
+			if(koukaon){audio.clip = koukaon;audio.Play ();}
+			hukusei2();
+			on=0;
+		}
+		
+	}
+	
+	public virtual void Main () {
+	}
+}

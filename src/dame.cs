@@ -1,0 +1,17 @@
+using UnityEngine;
+
+
+[System.Serializable]
+public class dame : MonoBehaviour {
+	
+	// Use this for initialization
+	public void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	public void Update () {
+
+	
+	}
+}

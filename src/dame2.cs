@@ -1,0 +1,13 @@
+using UnityEngine;
+[System.Serializable]
+public class dame2 : MonoBehaviour {
+	
+	// Use this for initialization
+	public void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	public void Update () {
+	}
+}
