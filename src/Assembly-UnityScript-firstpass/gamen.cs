@@ -68,7 +68,7 @@ public class gamen : MonoBehaviour
 	
 	public gamen()
 	{
-		this.data = new int[55];
+		this.data = new int[58];
 		this.zzzzz = 1;
 		this.moji = string.Empty;
 	}
