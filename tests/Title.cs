@@ -125,6 +125,7 @@ public class Title : Play
 		Frames(2);
 		Assert.True(Drew("エクストラステージ5　　"));
 		Assert.Contains(("texture", new Rect(597, 195, 110, 110), "gazou"), GUI.drawn);
+		Assert.Contains(("texture", new Rect(597, 195, 110, 110), "gazou2"), GUI.drawn);
 		Click();
 		Assert.Equal(58, Application.loadedLevel);
 

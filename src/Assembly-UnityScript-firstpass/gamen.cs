@@ -354,7 +354,7 @@ public class gamen : MonoBehaviour
 				if (this.data[this.zi] == 1)
 				{
 					GUI.Label(new Rect((float) (this.z * 120 - 3), (float) (this.zz - 5), (float) 110, (float) 110), this.gazou);
-					if (this.zi == this.mb)
+					if (this.z == this.mb)
 					{
 						GUI.Label(new Rect((float) (this.z * 120 - 3), (float) (this.zz - 5), (float) 110, (float) 110), this.gazou2);
 					}
