@@ -16,7 +16,7 @@ namespace UnityEngine
 		static HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
 		static readonly Dictionary<(Type, string), MethodInfo> methods = new Dictionary<(Type, string), MethodInfo>();
 
-		public static int frameCount;
+		internal static int frameCount;
 		// The names of the clips that started playing, for the host to read and clear.
 		public static readonly List<string> sounds = new List<string>();
 

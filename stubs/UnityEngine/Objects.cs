@@ -41,7 +41,7 @@ namespace UnityEngine
 		internal readonly List<Component> components = new List<Component>();
 		public readonly Transform transform;
 		public string tag = "Untagged";
-		public bool activeSelf = true;
+		internal bool activeSelf = true;
 
 		public GameObject(string name)
 		{
@@ -50,7 +50,7 @@ namespace UnityEngine
 			Engine.objects.Add(this);
 		}
 
-		public bool activeInHierarchy { get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
+		internal bool activeInHierarchy { get { return activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); } }
 
 		public static GameObject Find(string name) { return Engine.objects.Find(g => g.activeInHierarchy && g.name == name); }
 
