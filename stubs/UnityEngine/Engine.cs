@@ -65,7 +65,6 @@ namespace UnityEngine
 		{
 			foreach (var c in Live())
 			{
-				if (c.destroyed) continue;
 				if (!c.started)
 				{
 					c.started = true;
@@ -154,12 +153,11 @@ namespace UnityEngine
 			foreach (var c in original.components.Where(c => !(c is Transform)))
 			{
 				var copy = (Component)Activator.CreateInstance(c.GetType());
-				for (var t = c.GetType(); t.Assembly != typeof(Component).Assembly || t.IsSubclassOf(typeof(Component)); t = t.BaseType)
-					foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.DeclaredOnly))
-					{
-						var v = f.GetValue(c);
-						f.SetValue(copy, v is Array a ? a.Clone() : v);
-					}
+				foreach (var f in c.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+				{
+					var v = f.GetValue(c);
+					f.SetValue(copy, v is Array a ? a.Clone() : v);
+				}
 				go.Attach(copy);
 			}
 			return go;
