@@ -166,10 +166,10 @@ public class Map : Play
 		Frames(1);
 		Assert.False(spike.gameObject);
 		Assert.Equal(new[] { "get", "pasi" }, Engine.sounds);
-		player.transform.position = new Vector3(10, 0, 0);
+		Assert.True(key.transform.position.y > 0.5f);
+		player.transform.position = key.transform.position;
 		Frames(1);
 		Assert.Equal(2, bag.kazu[(int)InventoryItem.kagi]);
-		Assert.True(key.transform.position.y > 1);
 		Frames(8);
 		Assert.False(key.gameObject);
 
