@@ -4,25 +4,16 @@ using Xunit;
 // Jobs 13 to 18: the 3D part, the mouse followers, the ambient animation, the music, the save counter and the text resource.
 public class Map : Play
 {
-	static GameObject Body(string name, float x = 0, float y = 0, float z = 0)
-	{
-		var g = Make(name, x, y, z);
-		g.AddComponent<Collider>();
-		g.AddComponent<AudioSource>();
-		g.AddComponent<Rigidbody>();
-		return g;
-	}
-
 	static void Floor()
 	{
-		Body("yuka", 0, -2).transform.localScale = new Vector3(200, 1, 200);
+		Box<jimen>("yuka", 0, -2).transform.localScale = new Vector3(200, 1, 200);
 	}
 
 	[Fact]
 	public void AxesTurnAndMoveThePlayerAndJumpLiftsIt()
 	{
 		Floor();
-		var player = Body("jibun").AddComponent<soujyuu01>();
+		var player = Piece<soujyuu01>("jibun");
 		player.koukaon = Clip("jump");
 		Input.axes["Horizontal"] = 1;
 		Frames(15);
@@ -38,7 +29,7 @@ public class Map : Play
 		Assert.Equal(new[] { "jump" }, Engine.sounds);
 		Assert.True(player.transform.position.y > 0.5f);
 
-		var climber = Body("jibun2", 50).AddComponent<soujyuu02>();
+		var climber = Piece<soujyuu02>("jibun2", 50);
 		climber.koukaon = Clip("jump2");
 		Frames(10);
 		Assert.Equal(-10, Physics.gravity.y);
@@ -50,7 +41,7 @@ public class Map : Play
 	public void EightDirectionsStepThePlayerWithinItsDepth()
 	{
 		Floor();
-		var player = Body("jibun").AddComponent<soujyuu01>();
+		var player = Piece<soujyuu01>("jibun");
 		player.idouhou = 1;
 		player.z_oku = 1;
 		Input.axes["Horizontal"] = 1;
@@ -68,10 +59,10 @@ public class Map : Play
 	public void GunFiresAShotThatFacesAsJibunGrowsFliesAndEndsOnMono()
 	{
 		Make("jibun").transform.eulerAngles = new Vector3(0, 90, 0);
-		Body("tama_p", 0, 50).AddComponent<tamaidou>();
-		var gun = Body("gan", 1, 1).AddComponent<Gan>();
+		Piece<tamaidou>("tama_p", 0, 50);
+		var gun = Piece<Gan>("gan", 1, 1);
 		gun.koukaon = Clip("ban");
-		Body("kabe", 20, 1).AddComponent<mono>();
+		Piece<mono>("kabe", 20, 1);
 		Input.buttons.Add("Fire1");
 		Frames(1);
 		Assert.Equal(new[] { "ban" }, Engine.sounds);
@@ -91,12 +82,12 @@ public class Map : Play
 	public void EnemiesChargeOnTheShieldChaseOnSightAndShrinkAway()
 	{
 		Make("jibun", 10, 0, -20);
-		var charger = Body("teki1").AddComponent<teki_idou>();
-		Body("baria").AddComponent<tate>();
-		var chaser = Body("teki2", 10).AddComponent<teki_idou>();
-		Body("me", 10).AddComponent<sikai>();
-		var shrinker = Body("teki3", 30).AddComponent<teki_idou>();
-		Body("kakudai", 30).AddComponent<kakudai>();
+		var charger = Piece<teki_idou>("teki1");
+		Piece<tate>("baria");
+		var chaser = Piece<teki_idou>("teki2", 10);
+		Piece<sikai>("me", 10);
+		var shrinker = Piece<teki_idou>("teki3", 30);
+		Piece<kakudai>("kakudai", 30);
 		Frames(1);
 		Assert.Equal(3, charger.ugoki);
 		Assert.Equal(2, chaser.ugoki);
@@ -118,12 +109,12 @@ public class Map : Play
 		Make("dame", 0, 50).AddComponent<itami>();
 		Make("kemuri", 5, 50);
 		Make("butukaru", 10, 50);
-		var crow = Body("karasu", 0, 10).AddComponent<teki_sute>();
+		var crow = Piece<teki_sute>("karasu", 0, 10);
 		crow.koukaon = Clip("don");
 		Frames(1);
 		Assert.Equal(6, GameObject.Find("dame(Clone)").transform.position.y);
 		Assert.Equal(10, GameObject.Find("dame(Clone)(Clone)").transform.position.y);
-		Body("tama", 0, 10).AddComponent<tamabutu>();
+		Piece<tamabutu>("tama", 0, 10);
 		Frames(1);
 		Assert.Equal(new[] { "don" }, Engine.sounds);
 		Assert.Equal(new Vector3(0, 10, 0), GameObject.Find("kemuri(Clone)").transform.position);
@@ -143,21 +134,21 @@ public class Map : Play
 	[Fact]
 	public void PlayerTakesDamagePicksUpOpensDoorsAndMovesOn()
 	{
-		var player = Body("jibun");
+		var status = Piece<p_Status>("jibun");
+		var player = status.gameObject;
 		player.tag = "Player";
-		var status = player.AddComponent<p_Status>();
 		var bag = player.AddComponent<motimono>();
-		var hurt = Body("tama", 0).AddComponent<DamageTrigger>();
+		var hurt = Piece<DamageTrigger>("tama", 0);
 		hurt.damage = 15;
 		Frames(1);
 		Assert.Equal(85, status.hp);
 		Assert.False(hurt.gameObject);
 
-		var key = Body("kagi", 10).AddComponent<PickupItems>();
+		var key = Piece<PickupItems>("kagi", 10);
 		key.itemType = InventoryItem.kagi;
 		key.itemAmount = 2;
 		key.koukaon = Clip("get");
-		var spike = Body("toge", 20).AddComponent<toge>();
+		var spike = Piece<toge>("toge", 20);
 		spike.koukaon = Clip("pasi");
 		player.transform.position = new Vector3(10, 0, 0);
 		Frames(1);
@@ -173,16 +164,16 @@ public class Map : Play
 		Frames(8);
 		Assert.False(key.gameObject);
 
-		var knob = Body("doanobu", 40).AddComponent<doanobu>();
+		var knob = Piece<doanobu>("doanobu", 40);
 		knob.butu = Make("hahen", 0, 50).transform;
 		knob.butu2 = Make("hahen2", 0, 60).transform;
-		Body("doa", 40.5f).AddComponent<doahiraku>();
+		Piece<doahiraku>("doa", 40.5f);
 		Frames(1);
 		Assert.Equal(40, GameObject.Find("hahen(Clone)").transform.position.x, 3);
 		Assert.NotNull(GameObject.Find("hahen2(Clone)"));
 		Assert.False(knob.gameObject);
 
-		Body("deguti", 60).AddComponent<bamen_idou>();
+		Piece<bamen_idou>("deguti", 60);
 		player.transform.position = new Vector3(60, 0, 0);
 		Frames(2);
 		Assert.Equal("map", Application.loadedLevelName);
@@ -192,11 +183,11 @@ public class Map : Play
 	public void FollowersTrackTheMouseAndLookAtTheirTargets()
 	{
 		Camera();
-		var mouse = Body("nezumi").AddComponent<nezumi>();
+		var mouse = Piece<nezumi>("nezumi");
 		var chaser = Make("oikake").AddComponent<oikake>();
 		var tracker = Make("mausu").AddComponent<mausutuiseki>();
 		tracker.px = 1;
-		Body("jimen", 2, 3).AddComponent<jimen>();
+		Piece<jimen>("jimen", 2, 3);
 		Input.mousePosition = UnityEngine.Camera.main.WorldToScreenPoint(new Vector3(2, 3, 0));
 		Frames(3);
 		Assert.Equal(2, mouse.transform.position.x, 3);

@@ -11,15 +11,6 @@ public class Pieces : Play
 		Make("kage").AddComponent<kage>().op = 1;
 	}
 
-	static GameObject Box<T>(string name, float x, float y, float width = 1, float height = 1) where T : Component
-	{
-		var g = Make(name, x, y);
-		g.transform.localScale = new Vector3(width, height, 1);
-		g.AddComponent<Collider>();
-		g.AddComponent<T>();
-		return g;
-	}
-
 	[Fact]
 	public void PieceUnderTheMouseLightsUpAndAClickDropsAndShrinksIt()
 	{

@@ -38,6 +38,16 @@ public abstract class Play
 		return g.AddComponent<T>();
 	}
 
+	// A plain box collider with one script: walls, belts, marks and zones.
+	protected static GameObject Box<T>(string name, float x, float y, float width = 1, float height = 1) where T : Component
+	{
+		var g = Make(name, x, y);
+		g.transform.localScale = new Vector3(width, height, 1);
+		g.AddComponent<Collider>();
+		g.AddComponent<T>();
+		return g;
+	}
+
 	protected static GameObject Camera()
 	{
 		var g = Make("Main Camera", 0, 0, -10);

@@ -23,15 +23,6 @@ public class Stage : Play
 		return m;
 	}
 
-	static GameObject Ground(float x, float width)
-	{
-		var g = Make("jimen", x, -1);
-		g.transform.localScale = new Vector3(width, 1, 1);
-		g.AddComponent<Collider>();
-		g.AddComponent<jimen>();
-		return g;
-	}
-
 	// A stage level: camera, HUD and the mushroom on the ground.
 	static void Level(int level)
 	{
@@ -42,7 +33,7 @@ public class Stage : Play
 			Camera();
 			Make("kage").AddComponent<AudioSource>().gameObject.AddComponent<kage>().koukaon = Clip("pon");
 			Mushroom(0, 0);
-			Ground(0, 100);
+			Box<jimen>("jimen", 0, -1, 100);
 		};
 		Application.LoadLevel(level);
 		Frames(1);
@@ -144,9 +135,9 @@ public class Stage : Play
 	{
 		omakegame01.hp = 100;
 		var mushroom = Mushroom(0, 0);
-		Ground(0, 100);
-		Make("mukikaeru1", 3, 0).AddComponent<Collider>().gameObject.AddComponent<hidarimuke>();
-		Make("mukikaeru2", -3, 0).AddComponent<Collider>().gameObject.AddComponent<migimuke>();
+		Box<jimen>("jimen", 0, -1, 100);
+		Box<hidarimuke>("mukikaeru1", 3, 0);
+		Box<migimuke>("mukikaeru2", -3, 0);
 		ugoki.botan = 1;
 		Frames(20);
 		Assert.Equal(1, ugoki.muki);
@@ -163,11 +154,8 @@ public class Stage : Play
 		omakegame01.hp = 100;
 		Make("awa", 0, 20).AddComponent<awaawa>();
 		var mushroom = Mushroom(0, 0);
-		Ground(0, 100);
-		var belt = Make("beruto", 0, -0.95f);
-		belt.transform.localScale = new Vector3(100, 1, 1);
-		belt.AddComponent<Collider>();
-		belt.AddComponent<beruto>();
+		Box<jimen>("jimen", 0, -1, 100);
+		Box<beruto>("beruto", 0, -0.95f, 100);
 		ugoki.botan = 1;
 		Frames(2);
 		float x = mushroom.transform.position.x;
@@ -183,8 +171,8 @@ public class Stage : Play
 	{
 		Make("buhin004", 0, 20).AddComponent<hosino>();
 		var mushroom = Mushroom(0, 0);
-		Ground(0, 100);
-		Make("dame", 1, 0).AddComponent<Collider>().gameObject.AddComponent<dame>();
+		Box<jimen>("jimen", 0, -1, 100);
+		Box<dame>("dame", 1, 0);
 		omakegame01.hp = 100;
 		ugoki.botan = 1;
 		Frames(5);
@@ -203,7 +191,7 @@ public class Stage : Play
 	{
 		Make("buhin004", 0, 20).AddComponent<hosino>();
 		Mushroom(0, 0);
-		Ground(0, 100);
+		Box<jimen>("jimen", 0, -1, 100);
 		omakegame01.hp = 100;
 		ugoki.botan = 1;
 		Frames(5);
@@ -220,7 +208,7 @@ public class Stage : Play
 		Level(4);
 		var face = Piece<anime>("kao", 0, 5);
 		face.mate_no05 = new Material { name = "mate_no05" };
-		Make("mokutekiti", 3, 0).AddComponent<Collider>().gameObject.AddComponent<mokutekiti>();
+		Box<mokutekiti>("mokutekiti", 3, 0);
 		Point(50, 20);
 		Click();
 		Frames(20);
@@ -242,7 +230,7 @@ public class Stage : Play
 		foreach (var level in new[] { 57, 58 })
 		{
 			Level(level);
-			Make("mokutekiti", 0, 0).AddComponent<Collider>().gameObject.AddComponent<mokutekiti>();
+			Box<mokutekiti>("mokutekiti", 0, 0);
 			Frames(202);
 			Assert.Equal(1, PlayerPrefs.GetInt("hozon" + (level - 1)));
 			Assert.Equal(level == 57 ? 58 : 0, Application.loadedLevel);
@@ -254,7 +242,7 @@ public class Stage : Play
 	{
 		Make("get", 0, 20).AddComponent<AudioSource>().gameObject.AddComponent<hosiget>().koukaon = Clip("kira");
 		var bubble = Piece<buru>("buru");
-		Make("sugata").AddComponent<Collider>().gameObject.AddComponent<sugata>();
+		Box<sugata>("sugata", 0, 0);
 		omakegame01.hp = 5;
 		Frames(2);
 		Assert.Equal(1, omakegame01.ten);
