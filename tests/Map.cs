@@ -111,6 +111,8 @@ public class Map : Play
 		Make("butukaru", 10, 50);
 		var crow = Piece<teki_sute>("karasu", 0, 10);
 		crow.koukaon = Clip("don");
+		Frames(120);
+		Assert.Null(GameObject.Find("dame(Clone)"));
 		Frames(1);
 		Assert.Equal(6, GameObject.Find("dame(Clone)").transform.position.y);
 		Assert.Equal(10, GameObject.Find("dame(Clone)(Clone)").transform.position.y);

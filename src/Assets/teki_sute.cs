@@ -31,7 +31,7 @@ public class teki_sute : MonoBehaviour {
 	void Update ()
 	{ kazoe++;
 		
-        if(kazoe>0)
+        if(kazoe>120)
 		{kazoe=0;
 			atk();
 		}
