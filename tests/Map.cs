@@ -65,6 +65,7 @@ public class Map : Play
 		Piece<mono>("kabe", 20, 1);
 		Input.buttons.Add("Fire1");
 		Frames(1);
+		Input.buttons.Remove("Fire1");
 		Assert.Equal(new[] { "ban" }, Engine.sounds);
 		var shot = GameObject.Find("tama_p(Clone)");
 		Assert.Equal(new Vector3(1, 1, 0), shot.transform.position);
@@ -76,6 +77,10 @@ public class Map : Play
 		Frames(20);
 		Assert.False(shot);
 		Assert.NotNull(GameObject.Find("tama_p"));
+		// A tap shorter than the gun's five frames still lets it fire again.
+		Input.buttons.Add("Fire1");
+		Frames(1);
+		Assert.Equal(new[] { "ban", "ban" }, Engine.sounds);
 	}
 
 	[Fact]

@@ -25,7 +25,7 @@ public class Gan : UnityEngine.MonoBehaviour
 			hassya++;
 		}
 		
-		if (UnityEngine.Input.GetButtonDown("Fire1") && hassya == 0) {
+		if (UnityEngine.Input.GetButton("Fire1") && hassya == 0) {
 			hassya = 1;
 			
 			if (koukaon) {
@@ -36,7 +36,7 @@ public class Gan : UnityEngine.MonoBehaviour
 			this.hukusei();
 		}
 		
-		if (UnityEngine.Input.GetButtonUp("Fire1") && hassya > 4) {
+		if (!UnityEngine.Input.GetButton("Fire1") && hassya > 4) {
 			hassya = 0;
 		}
 	}
