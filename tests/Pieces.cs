@@ -121,6 +121,18 @@ public class Pieces : Play
 	}
 
 	[Fact]
+	public void FireflyGlowsWhenTouchedButNotByABubble()
+	{
+		var firefly = Piece<hotaru>("hotaru");
+		Box<awaawa>("awa", 0, 0);
+		Frames(1);
+		Assert.Equal(0, firefly.p);
+		Make("ki").AddComponent<Collider>();
+		Frames(1);
+		Assert.Equal(3, firefly.p);
+	}
+
+	[Fact]
 	public void AnimeTwoOpensItsChildRunsItsFramesAndCloses()
 	{
 		Hud();

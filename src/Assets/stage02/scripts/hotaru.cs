@@ -53,7 +53,7 @@ public class hotaru : MonoBehaviour {
 	}
 	
 	public virtual void OnTriggerEnter( Collider other ){	
-			if(	collider.GetComponent( typeof(awaawa) )!=null ){
+			if(	other.GetComponent( typeof(awaawa) )!=null ){
 		}else p=p+3;
 		}
 
