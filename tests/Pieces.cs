@@ -88,7 +88,7 @@ public class Pieces : Play
 			Over(piece.gameObject);
 			Frames(1);
 			Input.mouse[0] = true;
-			Frames(1);
+			Frames(2);
 			Input.mousePosition = UnityEngine.Camera.main.WorldToScreenPoint(new Vector3(-2, 2, 0));
 			Frames(2);
 			Assert.Equal(-2, piece.transform.position.x, 3);

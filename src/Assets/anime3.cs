@@ -15,6 +15,7 @@ public class anime3 : MonoBehaviour
 	public int ppp;
 	public int osita;
 	public int sawaru;
+	private bool osareta; //押されたか、次の FixedUpdate まで
 
 	public anime3 ()
 	{
@@ -36,6 +37,12 @@ public class anime3 : MonoBehaviour
 	{
 	}
 
+	public virtual void Update ()
+	{
+		if (Input.GetMouseButtonDown (0))
+			this.osareta = true;
+	}
+
 	public virtual void FixedUpdate ()
 	{
 		if ((this.transform.localScale.x > 8)) {
@@ -54,13 +61,14 @@ public class anime3 : MonoBehaviour
 		if ((this.gameObject == kage.selectedGameObject)) {
 			if ((this.sawaru < 20))
 				this.sawaru += 2;
-			if (Input.GetMouseButtonDown (0)) {
+			if (this.osareta) {
 				this.audio.clip = this.bgm;
 				this.audio.Play ();
 				this.hukusei ();
 				this.osita = 1;
 			}
 		}
+		this.osareta = false;
 		this.pp++;
 		if ((this.pp > this.ppp)) {
 			this.pp = 0;

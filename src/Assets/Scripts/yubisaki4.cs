@@ -27,6 +27,7 @@ public class yubisaki4 : UnityEngine.MonoBehaviour
 	public float mx;
 	public float my;
 	public int hureru;
+	private bool osareta; //押されたか、次の FixedUpdate まで
 	
 	public yubisaki4()
 	{
@@ -39,6 +40,13 @@ public class yubisaki4 : UnityEngine.MonoBehaviour
 		p = 1;
 
 		pp = 1;
+	}
+
+	public virtual  void  Update ()
+	{
+		if (UnityEngine.Input.GetMouseButtonDown(0)) {
+			osareta = true;
+		}
 	}
 
 	public virtual  void  FixedUpdate ()
@@ -127,7 +135,7 @@ public class yubisaki4 : UnityEngine.MonoBehaviour
 		if (UnityEngine.Input.GetMouseButton(0) && this.gameObject == kage.selectedGameObject) {
 		}
 
-		if (UnityEngine.Input.GetMouseButtonUp(0) && osu == 1) {
+		if (!UnityEngine.Input.GetMouseButton(0) && osu == 1) {
 			osu = 0;
 			}
 		
@@ -135,7 +143,7 @@ public class yubisaki4 : UnityEngine.MonoBehaviour
 			imax = this.transform.position.x;
 			imay = this.transform.position.y;
 			
-			if (UnityEngine.Input.GetMouseButtonDown(0)&& osu == 0) {
+			if (osareta && osu == 0) {
 				this.rigidbody.isKinematic = true;
 				ox = this.transform.position.x;
 				oy = this.transform.position.y;
@@ -147,6 +155,7 @@ public class yubisaki4 : UnityEngine.MonoBehaviour
 			}
 		}
 		
+		osareta = false;
 	}
 
 	// 他のコライダーと衝突した時

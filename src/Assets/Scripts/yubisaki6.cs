@@ -15,6 +15,7 @@ public class yubisaki6 : UnityEngine.MonoBehaviour
 	public float mx;
 	public float my;
 	public int hureru;
+	private bool osareta; //押されたか、次の FixedUpdate まで
 	
 	public yubisaki6()
 	{
@@ -23,6 +24,13 @@ public class yubisaki6 : UnityEngine.MonoBehaviour
 
 		//大きさ
 		s= 1;
+	}
+
+	public virtual  void  Update ()
+	{
+		if (UnityEngine.Input.GetMouseButtonDown(0)) {
+			osareta = true;
+		}
 	}
 
 	public virtual  void  FixedUpdate ()
@@ -83,9 +91,10 @@ public class yubisaki6 : UnityEngine.MonoBehaviour
 			osu = 0;
 			}
 		
-		if (this.gameObject == kage.selectedGameObject &&UnityEngine.Input.GetMouseButtonDown(0)&&osu == 0) {
+		if (this.gameObject == kage.selectedGameObject &&osareta&&osu == 0) {
 				osu = 1;
 		}
+		osareta = false;
 	}
 
 	// 他のコライダーと衝突した時
