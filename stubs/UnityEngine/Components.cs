@@ -121,6 +121,12 @@ namespace UnityEngine
 			isPlaying = clip;
 			if (clip) Engine.sounds.Add(clip.name);
 		}
+
+		// Plays the clip on its own, so that it outlives the object that asked for it.
+		public static void PlayClipAtPoint(AudioClip clip, Vector3 position)
+		{
+			if (clip) Engine.sounds.Add(clip.name);
+		}
 	}
 
 	public class Material : Object

@@ -24,8 +24,7 @@ bool butukaru;
 		if(kazoe==0){kazoe=1;}
 		
 		if(koukaon){ //効果音
-			audio.clip=koukaon;
-			audio.Play();
+			AudioSource.PlayClipAtPoint(koukaon, transform.position);
 		}//効果音
 		
 		Destroy(gameObject);

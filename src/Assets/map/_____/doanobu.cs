@@ -42,8 +42,7 @@ public class doanobu : UnityEngine.MonoBehaviour
 			kazoe = 1;
 		}
 		if (koukaon) {
-			this.audio.clip = koukaon;
-			this.audio.Play();
+			UnityEngine.AudioSource.PlayClipAtPoint(koukaon, this.transform.position);
 		}
 		UnityEngine.Transform obj2 = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(butu, this.transform.position, UnityEngine.Quaternion.identity)));
 		UnityEngine.Transform obj3 = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(butu2, this.transform.position, UnityEngine.Quaternion.identity)));
