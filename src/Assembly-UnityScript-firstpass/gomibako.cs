@@ -22,10 +22,10 @@ public class gomibako : MonoBehaviour
 	
 	public virtual  void Update()
 	{
-		this.sa = (int) (((float) ugoki.takasa - ((Component) this).transform.position.y));
-		if (((Component) this).transform.position.z == 0 && this.sa < -30)
+		this.sa = (int) (ugoki.takasa - this.transform.position.y);
+		if (this.transform.position.z == 0 && this.sa < -30)
 		{
-			UnityEngine.Object.Destroy(((Component) this).gameObject);
+			UnityEngine.Object.Destroy(this.gameObject);
 		}
 	}
 	

@@ -27,11 +27,11 @@ public class gyakumuke : MonoBehaviour
 		this.tomosibi--;
 		if (this.tomosibi <= 0)
 		{
-			if (((UnityEngine.Object) ((Component) this).gameObject).name == "mukikaeru3")
+			if (this.gameObject.name == "mukikaeru3")
 			{
 				return;
 			}
-			UnityEngine.Object.Destroy(((Component) this).gameObject);
+			UnityEngine.Object.Destroy(this.gameObject);
 		}
 	}
 	

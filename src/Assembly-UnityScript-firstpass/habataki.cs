@@ -96,78 +96,66 @@ public class habataki : MonoBehaviour
 		{
 			if (this.muki2 == 0)
 			{
-				((Component) this).transform.Rotate(((float) 0), ((float) 0), ((float) 1));
+				this.transform.Rotate(0, 0, 1);
 			}
 			if (this.muki2 == 1)
 			{
-				((Component) this).transform.Rotate(((float) 0), ((float) 0), ((float) (-1)));
+				this.transform.Rotate(0, 0, -1);
 			}
 		}
 		if (this.t == 1)
 		{
 			if (this.muki3 == 0)
 			{
-				((Component) this).transform.Rotate(((float) 0), ((float) 0), ((float) 0.2f));
+				this.transform.Rotate(0, 0, 0.2f);
 			}
 			if (this.muki3 == 2)
 			{
-				((Component) this).transform.Rotate(((float) 0), ((float) 0), ((float) -0.2f));
+				this.transform.Rotate(0, 0, -0.2f);
 			}
 		}
 		if (this.t == 2)
 		{
 			if (this.muki3 == 0)
 			{
-				((Component) this).transform.Rotate(((float) 0), ((float) 0), ((float) 0.02f));
+				this.transform.Rotate(0, 0, 0.02f);
 			}
 			if (this.muki3 == 2)
 			{
-				((Component) this).transform.Rotate(((float) 0), ((float) 0), ((float) -0.02f));
+				this.transform.Rotate(0, 0, -0.02f);
 			}
 		}
 		if (this.t == 3)
 		{
-			((Component) this).transform.Rotate(((float) 0), ((float) 0), ((float) (-8)));
+			this.transform.Rotate(0, 0, -8);
 		}
 		if (this.t == 4)
 		{
-			((Component) this).transform.Rotate(((float) 0), ((float) 0), ((float) 8));
+			this.transform.Rotate(0, 0, 8);
 		}
 		if (this.muki == 0)
 		{
-			float number = (float) (((float) ((Component) this).transform.localScale.x - 0.001f));
-			Vector3 vector = ((Component) this).transform.localScale;
-			float number2;
-			vector.x = number2 = (float) (number);
-			Vector3 value_ = ((Component) this).transform.localScale = vector;
-			float number3 = (float) (((float) ((Component) this).transform.localScale.y - 0.001f));
-			Vector3 vector2 = ((Component) this).transform.localScale;
-			float number4;
-			vector2.y = number4 = (float) (number3);
-			Vector3 value_2 = ((Component) this).transform.localScale = vector2;
-			float number5 = (float) (((float) ((Component) this).transform.localScale.z - 0.001f));
-			Vector3 vector3 = ((Component) this).transform.localScale;
-			float number6;
-			vector3.z = number6 = (float) (number5);
-			Vector3 value_3 = ((Component) this).transform.localScale = vector3;
+			Vector3 vector = this.transform.localScale;
+			vector.x = this.transform.localScale.x - 0.001f;
+			this.transform.localScale = vector;
+			Vector3 vector2 = this.transform.localScale;
+			vector2.y = this.transform.localScale.y - 0.001f;
+			this.transform.localScale = vector2;
+			Vector3 vector3 = this.transform.localScale;
+			vector3.z = this.transform.localScale.z - 0.001f;
+			this.transform.localScale = vector3;
 		}
 		if (this.muki == 1)
 		{
-			float number7 = (float) (((float) ((Component) this).transform.localScale.x + 0.001f));
-			Vector3 vector4 = ((Component) this).transform.localScale;
-			float number8;
-			vector4.x = number8 = (float) (number7);
-			Vector3 value_4 = ((Component) this).transform.localScale = vector4;
-			float number9 = (float) (((float) ((Component) this).transform.localScale.y + 0.001f));
-			Vector3 vector5 = ((Component) this).transform.localScale;
-			float number10;
-			vector5.y = number10 = (float) (number9);
-			Vector3 value_5 = ((Component) this).transform.localScale = vector5;
-			float number11 = (float) (((float) ((Component) this).transform.localScale.z + 0.001f));
-			Vector3 vector6 = ((Component) this).transform.localScale;
-			float number12;
-			vector6.z = number12 = (float) (number11);
-			Vector3 value_6 = ((Component) this).transform.localScale = vector6;
+			Vector3 vector4 = this.transform.localScale;
+			vector4.x = this.transform.localScale.x + 0.001f;
+			this.transform.localScale = vector4;
+			Vector3 vector5 = this.transform.localScale;
+			vector5.y = this.transform.localScale.y + 0.001f;
+			this.transform.localScale = vector5;
+			Vector3 vector6 = this.transform.localScale;
+			vector6.z = this.transform.localScale.z + 0.001f;
+			this.transform.localScale = vector6;
 		}
 	}
 	

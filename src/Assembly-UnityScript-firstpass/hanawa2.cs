@@ -20,7 +20,7 @@ public class hanawa2 : MonoBehaviour
 	
 	public virtual  void Update()
 	{
-		((Component) this).transform.Rotate(((float) 0), ((float) 0), ((float) 1.8f));
+		this.transform.Rotate(0, 0, 1.8f);
 	}
 	
 	public virtual  void Main()
