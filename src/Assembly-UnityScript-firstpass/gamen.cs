@@ -28,15 +28,15 @@ public class gamen : MonoBehaviour
 	
 	public Texture2D gazou2;
 	
-	private int aaaa;
+	private int kazoe;
 	
 	private int zi;
 	
 	private int z;
 	
-	private int zzzz;
+	private int zurey;
 	
-	private int zzzzz;
+	private int zurex;
 	
 	private int zz;
 	
@@ -48,9 +48,9 @@ public class gamen : MonoBehaviour
 	
 	private int my;
 	
-	private int aaa;
+	private int haba;
 	
-	private int bbb;
+	private int takasa;
 	
 	private int mmx;
 	
@@ -69,7 +69,7 @@ public class gamen : MonoBehaviour
 	public gamen()
 	{
 		this.data = new int[58];
-		this.zzzzz = 1;
+		this.zurex = 1;
 		this.moji = string.Empty;
 	}
 	
@@ -90,10 +90,10 @@ public class gamen : MonoBehaviour
 	{
 		this.mx = (int) ((Vector3) Input.mousePosition).x;
 		this.my = (int) ((Vector3) Input.mousePosition).y;
-		this.aaa = Screen.width;
-		this.bbb = Screen.height;
-		this.mmx = this.aaa - this.mx;
-		this.mmy = this.bbb - this.my;
+		this.haba = Screen.width;
+		this.takasa = Screen.height;
+		this.mmx = this.haba - this.mx;
+		this.mmy = this.takasa - this.my;
 		if (this.mb == -1)
 		{
 			this.moji = "タイトル画面に戻る　";
@@ -322,7 +322,7 @@ public class gamen : MonoBehaviour
 			}
 		}
 		this.mm = this.mb + 1;
-		this.aaaa++;
+		this.kazoe++;
 	}
 	
 	public virtual  void OnGUI()
@@ -466,45 +466,45 @@ public class gamen : MonoBehaviour
 				{
 					if (this.z > 0 && this.z < 11)
 					{
-						GUI.Label(new Rect((float) (this.z * 70 + this.zzzzz), (float) (100 + this.zzzz), (float) 68, (float) 68), this.gazou);
+						GUI.Label(new Rect((float) (this.z * 70 + this.zurex), (float) (100 + this.zurey), (float) 68, (float) 68), this.gazou);
 					}
 					if (this.z > 10 && this.z < 21)
 					{
-						GUI.Label(new Rect((float) ((this.z - 10) * 70 + this.zzzzz), (float) (200 + this.zzzz), (float) 68, (float) 68), this.gazou);
+						GUI.Label(new Rect((float) ((this.z - 10) * 70 + this.zurex), (float) (200 + this.zurey), (float) 68, (float) 68), this.gazou);
 					}
 					if (this.z > 20 && this.z < 31)
 					{
-						GUI.Label(new Rect((float) ((this.z - 20) * 70 + this.zzzzz), (float) (300 + this.zzzz), (float) 68, (float) 68), this.gazou);
+						GUI.Label(new Rect((float) ((this.z - 20) * 70 + this.zurex), (float) (300 + this.zurey), (float) 68, (float) 68), this.gazou);
 					}
 					if (this.z > 30 && this.z < 41)
 					{
-						GUI.Label(new Rect((float) ((this.z - 30) * 70 + this.zzzzz), (float) (400 + this.zzzz), (float) 68, (float) 68), this.gazou);
+						GUI.Label(new Rect((float) ((this.z - 30) * 70 + this.zurex), (float) (400 + this.zurey), (float) 68, (float) 68), this.gazou);
 					}
 					if (this.z > 40 && this.z < 51)
 					{
-						GUI.Label(new Rect((float) ((this.z - 40) * 70 + this.zzzzz), (float) (500 + this.zzzz), (float) 68, (float) 68), this.gazou);
+						GUI.Label(new Rect((float) ((this.z - 40) * 70 + this.zurex), (float) (500 + this.zurey), (float) 68, (float) 68), this.gazou);
 					}
 					if (this.zi == this.mb)
 					{
 						if (this.z > 0 && this.z < 11)
 						{
-							GUI.Label(new Rect((float) (this.z * 70 + this.zzzzz), (float) (100 + this.zzzz), (float) 68, (float) 68), this.gazou2);
+							GUI.Label(new Rect((float) (this.z * 70 + this.zurex), (float) (100 + this.zurey), (float) 68, (float) 68), this.gazou2);
 						}
 						if (this.z > 10 && this.z < 21)
 						{
-							GUI.Label(new Rect((float) ((this.z - 10) * 70 + this.zzzzz), (float) (200 + this.zzzz), (float) 68, (float) 68), this.gazou2);
+							GUI.Label(new Rect((float) ((this.z - 10) * 70 + this.zurex), (float) (200 + this.zurey), (float) 68, (float) 68), this.gazou2);
 						}
 						if (this.z > 20 && this.z < 31)
 						{
-							GUI.Label(new Rect((float) ((this.z - 20) * 70 + this.zzzzz), (float) (300 + this.zzzz), (float) 68, (float) 68), this.gazou2);
+							GUI.Label(new Rect((float) ((this.z - 20) * 70 + this.zurex), (float) (300 + this.zurey), (float) 68, (float) 68), this.gazou2);
 						}
 						if (this.z > 30 && this.z < 41)
 						{
-							GUI.Label(new Rect((float) ((this.z - 30) * 70 + this.zzzzz), (float) (400 + this.zzzz), (float) 68, (float) 68), this.gazou2);
+							GUI.Label(new Rect((float) ((this.z - 30) * 70 + this.zurex), (float) (400 + this.zurey), (float) 68, (float) 68), this.gazou2);
 						}
 						if (this.z > 40 && this.z < 51)
 						{
-							GUI.Label(new Rect((float) ((this.z - 40) * 70 + this.zzzzz), (float) (500 + this.zzzz), (float) 68, (float) 68), this.gazou2);
+							GUI.Label(new Rect((float) ((this.z - 40) * 70 + this.zurex), (float) (500 + this.zurey), (float) 68, (float) 68), this.gazou2);
 						}
 					}
 				}
