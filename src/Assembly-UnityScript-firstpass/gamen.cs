@@ -81,15 +81,15 @@ public class gamen : MonoBehaviour
 	{
 		if (this.koukaon)
 		{
-			((AudioSource) this.audio).clip = this.koukaon;
-			((AudioSource) this.audio).Play();
+			this.audio.clip = this.koukaon;
+			this.audio.Play();
 		}
 	}
 	
 	public virtual  void Update()
 	{
-		this.mx = (int) ((Vector3) Input.mousePosition).x;
-		this.my = (int) ((Vector3) Input.mousePosition).y;
+		this.mx = (int) Input.mousePosition.x;
+		this.my = (int) Input.mousePosition.y;
 		this.haba = Screen.width;
 		this.takasa = Screen.height;
 		this.mmx = this.haba - this.mx;
@@ -353,38 +353,38 @@ public class gamen : MonoBehaviour
 				}
 				if (this.data[this.zi] == 1)
 				{
-					GUI.Label(new Rect((float) (this.z * 120 - 3), (float) (this.zz - 5), (float) 110, (float) 110), this.gazou);
+					GUI.Label(new Rect(this.z * 120 - 3, this.zz - 5, 110, 110), this.gazou);
 					if (this.z == this.mb)
 					{
-						GUI.Label(new Rect((float) (this.z * 120 - 3), (float) (this.zz - 5), (float) 110, (float) 110), this.gazou2);
+						GUI.Label(new Rect(this.z * 120 - 3, this.zz - 5, 110, 110), this.gazou2);
 					}
 				}
 				this.zz = 200;
-				if (this.z == 1 && GUI.Button(new Rect((float) (this.z * 120), (float) this.zz, (float) 100, (float) 100), "1"))
+				if (this.z == 1 && GUI.Button(new Rect(this.z * 120, this.zz, 100, 100), "1"))
 				{
 					Application.LoadLevel(54);
 				}
-				if (this.z == 2 && GUI.Button(new Rect((float) (this.z * 120), (float) this.zz, (float) 100, (float) 100), "2"))
+				if (this.z == 2 && GUI.Button(new Rect(this.z * 120, this.zz, 100, 100), "2"))
 				{
 					Application.LoadLevel(55);
 				}
-				if (this.z == 3 && GUI.Button(new Rect((float) (this.z * 120), (float) this.zz, (float) 100, (float) 100), "3"))
+				if (this.z == 3 && GUI.Button(new Rect(this.z * 120, this.zz, 100, 100), "3"))
 				{
 					Application.LoadLevel(56);
 				}
-				if (this.z == 4 && GUI.Button(new Rect((float) (this.z * 120), (float) this.zz, (float) 100, (float) 100), "4"))
+				if (this.z == 4 && GUI.Button(new Rect(this.z * 120, this.zz, 100, 100), "4"))
 				{
 					Application.LoadLevel(57);
 				}
-				if (this.z == 5 && GUI.Button(new Rect((float) (this.z * 120), (float) this.zz, (float) 100, (float) 100), "5"))
+				if (this.z == 5 && GUI.Button(new Rect(this.z * 120, this.zz, 100, 100), "5"))
 				{
 					Application.LoadLevel(58);
 				}
-				if (GUI.Button(new Rect(((float) (this.zz - this.zz)), 500f, 64f, 64f), "戻"))
+				if (GUI.Button(new Rect(0, 500f, 64f, 64f), "戻"))
 				{
 					Application.LoadLevel(0);
 				}
-				if (this.mx > (this.zz - this.zz) && this.mx < 64 && this.mmy > 500 && this.mmy < 564)
+				if (this.mx > 0 && this.mx < 64 && this.mmy > 500 && this.mmy < 564)
 				{
 					this.hazure = 1;
 					this.mb = -1;
@@ -396,11 +396,11 @@ public class gamen : MonoBehaviour
 					this.mmb = this.mb;
 				}
 			}
-			GUI.Label(new Rect((float) (this.zz - this.zz + 10), 10f, (float) 400, (float) 64), this.moji);
+			GUI.Label(new Rect(10, 10f, 400, 64), this.moji);
 		}
 		if (camera02.idou == 2)
 		{
-			if (GUI.Button(new Rect(((float) (this.zz - this.zz)), 500f, 64f, 64f), "戻"))
+			if (GUI.Button(new Rect(0, 500f, 64f, 64f), "戻"))
             {
 				Application.LoadLevel(0);
 			}
@@ -411,7 +411,7 @@ public class gamen : MonoBehaviour
 			}
 			for (this.z = 0; this.z < 51; this.z++)
 			{
-				if (this.mx > (this.zz - this.zz) && this.mx < 64 && this.mmy > 500 && this.mmy < 564)
+				if (this.mx > 0 && this.mx < 64 && this.mmy > 500 && this.mmy < 564)
 				{
 					this.hazure = 1;
 					this.mb = -1;
@@ -457,7 +457,7 @@ public class gamen : MonoBehaviour
 					this.inout = 1;
 					this.mmb = this.mb;
 				}
-				GUI.Label(new Rect(((float) (this.zz - this.zz + 10)), 10f, 400f, 64f), this.moji);
+				GUI.Label(new Rect(10, 10f, 400f, 64f), this.moji);
 				if (this.z < 51)
 				{
 					this.zi = this.z;
@@ -466,250 +466,250 @@ public class gamen : MonoBehaviour
 				{
 					if (this.z > 0 && this.z < 11)
 					{
-						GUI.Label(new Rect((float) (this.z * 70 + this.zurex), (float) (100 + this.zurey), (float) 68, (float) 68), this.gazou);
+						GUI.Label(new Rect(this.z * 70 + this.zurex, 100 + this.zurey, 68, 68), this.gazou);
 					}
 					if (this.z > 10 && this.z < 21)
 					{
-						GUI.Label(new Rect((float) ((this.z - 10) * 70 + this.zurex), (float) (200 + this.zurey), (float) 68, (float) 68), this.gazou);
+						GUI.Label(new Rect((this.z - 10) * 70 + this.zurex, 200 + this.zurey, 68, 68), this.gazou);
 					}
 					if (this.z > 20 && this.z < 31)
 					{
-						GUI.Label(new Rect((float) ((this.z - 20) * 70 + this.zurex), (float) (300 + this.zurey), (float) 68, (float) 68), this.gazou);
+						GUI.Label(new Rect((this.z - 20) * 70 + this.zurex, 300 + this.zurey, 68, 68), this.gazou);
 					}
 					if (this.z > 30 && this.z < 41)
 					{
-						GUI.Label(new Rect((float) ((this.z - 30) * 70 + this.zurex), (float) (400 + this.zurey), (float) 68, (float) 68), this.gazou);
+						GUI.Label(new Rect((this.z - 30) * 70 + this.zurex, 400 + this.zurey, 68, 68), this.gazou);
 					}
 					if (this.z > 40 && this.z < 51)
 					{
-						GUI.Label(new Rect((float) ((this.z - 40) * 70 + this.zurex), (float) (500 + this.zurey), (float) 68, (float) 68), this.gazou);
+						GUI.Label(new Rect((this.z - 40) * 70 + this.zurex, 500 + this.zurey, 68, 68), this.gazou);
 					}
 					if (this.zi == this.mb)
 					{
 						if (this.z > 0 && this.z < 11)
 						{
-							GUI.Label(new Rect((float) (this.z * 70 + this.zurex), (float) (100 + this.zurey), (float) 68, (float) 68), this.gazou2);
+							GUI.Label(new Rect(this.z * 70 + this.zurex, 100 + this.zurey, 68, 68), this.gazou2);
 						}
 						if (this.z > 10 && this.z < 21)
 						{
-							GUI.Label(new Rect((float) ((this.z - 10) * 70 + this.zurex), (float) (200 + this.zurey), (float) 68, (float) 68), this.gazou2);
+							GUI.Label(new Rect((this.z - 10) * 70 + this.zurex, 200 + this.zurey, 68, 68), this.gazou2);
 						}
 						if (this.z > 20 && this.z < 31)
 						{
-							GUI.Label(new Rect((float) ((this.z - 20) * 70 + this.zurex), (float) (300 + this.zurey), (float) 68, (float) 68), this.gazou2);
+							GUI.Label(new Rect((this.z - 20) * 70 + this.zurex, 300 + this.zurey, 68, 68), this.gazou2);
 						}
 						if (this.z > 30 && this.z < 41)
 						{
-							GUI.Label(new Rect((float) ((this.z - 30) * 70 + this.zurex), (float) (400 + this.zurey), (float) 68, (float) 68), this.gazou2);
+							GUI.Label(new Rect((this.z - 30) * 70 + this.zurex, 400 + this.zurey, 68, 68), this.gazou2);
 						}
 						if (this.z > 40 && this.z < 51)
 						{
-							GUI.Label(new Rect((float) ((this.z - 40) * 70 + this.zurex), (float) (500 + this.zurey), (float) 68, (float) 68), this.gazou2);
+							GUI.Label(new Rect((this.z - 40) * 70 + this.zurex, 500 + this.zurey, 68, 68), this.gazou2);
 						}
 					}
 				}
 				this.zz = 100;
-				if (this.z == 1 && GUI.Button(new Rect((float) (this.z * 70), (float) this.zz, (float) 64, (float) 64), "1"))
+				if (this.z == 1 && GUI.Button(new Rect(this.z * 70, this.zz, 64, 64), "1"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 2 && GUI.Button(new Rect((float) (this.z * 70), (float) this.zz, (float) 64, (float) 64), "2"))
+				if (this.z == 2 && GUI.Button(new Rect(this.z * 70, this.zz, 64, 64), "2"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 3 && GUI.Button(new Rect((float) (this.z * 70), (float) this.zz, (float) 64, (float) 64), "3"))
+				if (this.z == 3 && GUI.Button(new Rect(this.z * 70, this.zz, 64, 64), "3"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 4 && GUI.Button(new Rect((float) (this.z * 70), (float) this.zz, (float) 64, (float) 64), "4"))
+				if (this.z == 4 && GUI.Button(new Rect(this.z * 70, this.zz, 64, 64), "4"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 5 && GUI.Button(new Rect((float) (this.z * 70), (float) this.zz, (float) 64, (float) 64), "5"))
+				if (this.z == 5 && GUI.Button(new Rect(this.z * 70, this.zz, 64, 64), "5"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 6 && GUI.Button(new Rect((float) (this.z * 70), (float) this.zz, (float) 64, (float) 64), "6"))
+				if (this.z == 6 && GUI.Button(new Rect(this.z * 70, this.zz, 64, 64), "6"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 7 && GUI.Button(new Rect((float) (this.z * 70), (float) this.zz, (float) 64, (float) 64), "7"))
+				if (this.z == 7 && GUI.Button(new Rect(this.z * 70, this.zz, 64, 64), "7"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 8 && GUI.Button(new Rect((float) (this.z * 70), (float) this.zz, (float) 64, (float) 64), "8"))
+				if (this.z == 8 && GUI.Button(new Rect(this.z * 70, this.zz, 64, 64), "8"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 9 && GUI.Button(new Rect((float) (this.z * 70), (float) this.zz, (float) 64, (float) 64), "9"))
+				if (this.z == 9 && GUI.Button(new Rect(this.z * 70, this.zz, 64, 64), "9"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 10 && GUI.Button(new Rect((float) (this.z * 70), (float) this.zz, (float) 64, (float) 64), "10"))
+				if (this.z == 10 && GUI.Button(new Rect(this.z * 70, this.zz, 64, 64), "10"))
 				{
 					Application.LoadLevel(this.mm);
 				}
 				this.zz = 200;
-				if (this.z == 11 && GUI.Button(new Rect((float) ((this.z - 10) * 70), (float) this.zz, (float) 64, (float) 64), "11"))
+				if (this.z == 11 && GUI.Button(new Rect((this.z - 10) * 70, this.zz, 64, 64), "11"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 12 && GUI.Button(new Rect((float) ((this.z - 10) * 70), (float) this.zz, (float) 64, (float) 64), "12"))
+				if (this.z == 12 && GUI.Button(new Rect((this.z - 10) * 70, this.zz, 64, 64), "12"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 13 && GUI.Button(new Rect((float) ((this.z - 10) * 70), (float) this.zz, (float) 64, (float) 64), "13"))
+				if (this.z == 13 && GUI.Button(new Rect((this.z - 10) * 70, this.zz, 64, 64), "13"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 14 && GUI.Button(new Rect((float) ((this.z - 10) * 70), (float) this.zz, (float) 64, (float) 64), "14"))
+				if (this.z == 14 && GUI.Button(new Rect((this.z - 10) * 70, this.zz, 64, 64), "14"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 15 && GUI.Button(new Rect((float) ((this.z - 10) * 70), (float) this.zz, (float) 64, (float) 64), "15"))
+				if (this.z == 15 && GUI.Button(new Rect((this.z - 10) * 70, this.zz, 64, 64), "15"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 16 && GUI.Button(new Rect((float) ((this.z - 10) * 70), (float) this.zz, (float) 64, (float) 64), "16"))
+				if (this.z == 16 && GUI.Button(new Rect((this.z - 10) * 70, this.zz, 64, 64), "16"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 17 && GUI.Button(new Rect((float) ((this.z - 10) * 70), (float) this.zz, (float) 64, (float) 64), "17"))
+				if (this.z == 17 && GUI.Button(new Rect((this.z - 10) * 70, this.zz, 64, 64), "17"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 18 && GUI.Button(new Rect((float) ((this.z - 10) * 70), (float) this.zz, (float) 64, (float) 64), "18"))
+				if (this.z == 18 && GUI.Button(new Rect((this.z - 10) * 70, this.zz, 64, 64), "18"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 19 && GUI.Button(new Rect((float) ((this.z - 10) * 70), (float) this.zz, (float) 64, (float) 64), "19"))
+				if (this.z == 19 && GUI.Button(new Rect((this.z - 10) * 70, this.zz, 64, 64), "19"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 20 && GUI.Button(new Rect((float) ((this.z - 10) * 70), (float) this.zz, (float) 64, (float) 64), "20"))
+				if (this.z == 20 && GUI.Button(new Rect((this.z - 10) * 70, this.zz, 64, 64), "20"))
 				{
 					Application.LoadLevel(this.mm);
 				}
 				this.zz = 300;
-				if (this.z == 21 && GUI.Button(new Rect((float) ((this.z - 20) * 70), (float) this.zz, (float) 64, (float) 64), "21"))
+				if (this.z == 21 && GUI.Button(new Rect((this.z - 20) * 70, this.zz, 64, 64), "21"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 22 && GUI.Button(new Rect((float) ((this.z - 20) * 70), (float) this.zz, (float) 64, (float) 64), "22"))
+				if (this.z == 22 && GUI.Button(new Rect((this.z - 20) * 70, this.zz, 64, 64), "22"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 23 && GUI.Button(new Rect((float) ((this.z - 20) * 70), (float) this.zz, (float) 64, (float) 64), "23"))
+				if (this.z == 23 && GUI.Button(new Rect((this.z - 20) * 70, this.zz, 64, 64), "23"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 24 && GUI.Button(new Rect((float) ((this.z - 20) * 70), (float) this.zz, (float) 64, (float) 64), "24"))
+				if (this.z == 24 && GUI.Button(new Rect((this.z - 20) * 70, this.zz, 64, 64), "24"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 25 && GUI.Button(new Rect((float) ((this.z - 20) * 70), (float) this.zz, (float) 64, (float) 64), "25"))
+				if (this.z == 25 && GUI.Button(new Rect((this.z - 20) * 70, this.zz, 64, 64), "25"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 26 && GUI.Button(new Rect((float) ((this.z - 20) * 70), (float) this.zz, (float) 64, (float) 64), "26"))
+				if (this.z == 26 && GUI.Button(new Rect((this.z - 20) * 70, this.zz, 64, 64), "26"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 27 && GUI.Button(new Rect((float) ((this.z - 20) * 70), (float) this.zz, (float) 64, (float) 64), "27"))
+				if (this.z == 27 && GUI.Button(new Rect((this.z - 20) * 70, this.zz, 64, 64), "27"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 28 && GUI.Button(new Rect((float) ((this.z - 20) * 70), (float) this.zz, (float) 64, (float) 64), "28"))
+				if (this.z == 28 && GUI.Button(new Rect((this.z - 20) * 70, this.zz, 64, 64), "28"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 29 && GUI.Button(new Rect((float) ((this.z - 20) * 70), (float) this.zz, (float) 64, (float) 64), "29"))
+				if (this.z == 29 && GUI.Button(new Rect((this.z - 20) * 70, this.zz, 64, 64), "29"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 30 && GUI.Button(new Rect((float) ((this.z - 20) * 70), (float) this.zz, (float) 64, (float) 64), "30"))
+				if (this.z == 30 && GUI.Button(new Rect((this.z - 20) * 70, this.zz, 64, 64), "30"))
 				{
 					Application.LoadLevel(this.mm);
 				}
 				this.zz = 400;
-				if (this.z == 31 && GUI.Button(new Rect((float) ((this.z - 30) * 70), (float) this.zz, (float) 64, (float) 64), "31"))
+				if (this.z == 31 && GUI.Button(new Rect((this.z - 30) * 70, this.zz, 64, 64), "31"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 32 && GUI.Button(new Rect((float) ((this.z - 30) * 70), (float) this.zz, (float) 64, (float) 64), "32"))
+				if (this.z == 32 && GUI.Button(new Rect((this.z - 30) * 70, this.zz, 64, 64), "32"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 33 && GUI.Button(new Rect((float) ((this.z - 30) * 70), (float) this.zz, (float) 64, (float) 64), "33"))
+				if (this.z == 33 && GUI.Button(new Rect((this.z - 30) * 70, this.zz, 64, 64), "33"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 34 && GUI.Button(new Rect((float) ((this.z - 30) * 70), (float) this.zz, (float) 64, (float) 64), "34"))
+				if (this.z == 34 && GUI.Button(new Rect((this.z - 30) * 70, this.zz, 64, 64), "34"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 35 && GUI.Button(new Rect((float) ((this.z - 30) * 70), (float) this.zz, (float) 64, (float) 64), "35"))
+				if (this.z == 35 && GUI.Button(new Rect((this.z - 30) * 70, this.zz, 64, 64), "35"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 36 && GUI.Button(new Rect((float) ((this.z - 30) * 70), (float) this.zz, (float) 64, (float) 64), "36"))
+				if (this.z == 36 && GUI.Button(new Rect((this.z - 30) * 70, this.zz, 64, 64), "36"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 37 && GUI.Button(new Rect((float) ((this.z - 30) * 70), (float) this.zz, (float) 64, (float) 64), "37"))
+				if (this.z == 37 && GUI.Button(new Rect((this.z - 30) * 70, this.zz, 64, 64), "37"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 38 && GUI.Button(new Rect((float) ((this.z - 30) * 70), (float) this.zz, (float) 64, (float) 64), "38"))
+				if (this.z == 38 && GUI.Button(new Rect((this.z - 30) * 70, this.zz, 64, 64), "38"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 39 && GUI.Button(new Rect((float) ((this.z - 30) * 70), (float) this.zz, (float) 64, (float) 64), "39"))
+				if (this.z == 39 && GUI.Button(new Rect((this.z - 30) * 70, this.zz, 64, 64), "39"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 40 && GUI.Button(new Rect((float) ((this.z - 30) * 70), (float) this.zz, (float) 64, (float) 64), "40"))
+				if (this.z == 40 && GUI.Button(new Rect((this.z - 30) * 70, this.zz, 64, 64), "40"))
 				{
 					Application.LoadLevel(this.mm);
 				}
 				this.zz = 500;
-				if (this.z == 41 && GUI.Button(new Rect((float) ((this.z - 40) * 70), (float) this.zz, (float) 64, (float) 64), "41"))
+				if (this.z == 41 && GUI.Button(new Rect((this.z - 40) * 70, this.zz, 64, 64), "41"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 42 && GUI.Button(new Rect((float) ((this.z - 40) * 70), (float) this.zz, (float) 64, (float) 64), "42"))
+				if (this.z == 42 && GUI.Button(new Rect((this.z - 40) * 70, this.zz, 64, 64), "42"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 43 && GUI.Button(new Rect((float) ((this.z - 40) * 70), (float) this.zz, (float) 64, (float) 64), "43"))
+				if (this.z == 43 && GUI.Button(new Rect((this.z - 40) * 70, this.zz, 64, 64), "43"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 44 && GUI.Button(new Rect((float) ((this.z - 40) * 70), (float) this.zz, (float) 64, (float) 64), "44"))
+				if (this.z == 44 && GUI.Button(new Rect((this.z - 40) * 70, this.zz, 64, 64), "44"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 45 && GUI.Button(new Rect((float) ((this.z - 40) * 70), (float) this.zz, (float) 64, (float) 64), "45"))
+				if (this.z == 45 && GUI.Button(new Rect((this.z - 40) * 70, this.zz, 64, 64), "45"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 46 && GUI.Button(new Rect((float) ((this.z - 40) * 70), (float) this.zz, (float) 64, (float) 64), "46"))
+				if (this.z == 46 && GUI.Button(new Rect((this.z - 40) * 70, this.zz, 64, 64), "46"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 47 && GUI.Button(new Rect((float) ((this.z - 40) * 70), (float) this.zz, (float) 64, (float) 64), "47"))
+				if (this.z == 47 && GUI.Button(new Rect((this.z - 40) * 70, this.zz, 64, 64), "47"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 48 && GUI.Button(new Rect((float) ((this.z - 40) * 70), (float) this.zz, (float) 64, (float) 64), "48"))
+				if (this.z == 48 && GUI.Button(new Rect((this.z - 40) * 70, this.zz, 64, 64), "48"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 49 && GUI.Button(new Rect((float) ((this.z - 40) * 70), (float) this.zz, (float) 64, (float) 64), "49"))
+				if (this.z == 49 && GUI.Button(new Rect((this.z - 40) * 70, this.zz, 64, 64), "49"))
 				{
 					Application.LoadLevel(this.mm);
 				}
-				if (this.z == 50 && GUI.Button(new Rect((float) ((this.z - 40) * 70), (float) this.zz, (float) 64, (float) 64), "50"))
+				if (this.z == 50 && GUI.Button(new Rect((this.z - 40) * 70, this.zz, 64, 64), "50"))
 				{
 					Application.LoadLevel(this.mm);
 				}
@@ -723,7 +723,7 @@ public class gamen : MonoBehaviour
 		{
 			this.data[this.i] = PlayerPrefs.GetInt("hozon" + this.i);
 		}
-		this.monmon = gamen.@mon;
+		this.monmon = gamen.mon;
 		gamen.mon = 0;
 		for (this.z = 0; this.z < 51; this.z++)
 		{
