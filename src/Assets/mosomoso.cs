@@ -53,39 +53,27 @@ public class mosomoso : MonoBehaviour
 		}
 		if (muki == 0)
 		{
-			float x = transform.position.x + 0.01f;
 			Vector3 position = transform.position;
-			float newX;
-			position.x = (newX = x);
-			Vector3 newPosition;
-			transform.position = (newPosition = position);
+			position.x = transform.position.x + 0.01f;
+			transform.position = position;
 		}
 		if (muki == 1)
 		{
-			float x = transform.position.x - 0.01f;
 			Vector3 position = transform.position;
-			float newX;
-			position.x = (newX = x);
-			Vector3 newPosition;
-			transform.position = (newPosition = position);
+			position.x = transform.position.x - 0.01f;
+			transform.position = position;
 		}
 		if (muki == 2)
 		{
-			float y = transform.position.y + 0.003f;
 			Vector3 position = transform.position;
-			float newY;
-			position.y = (newY = y);
-			Vector3 newPosition;
-			transform.position = (newPosition = position);
+			position.y = transform.position.y + 0.003f;
+			transform.position = position;
 		}
 		if (muki == 3)
 		{
-			float y = transform.position.y - 0.003f;
 			Vector3 position = transform.position;
-			float newY;
-			position.y = (newY = y);
-			Vector3 newPosition;
-			transform.position = (newPosition = position);
+			position.y = transform.position.y - 0.003f;
+			transform.position = position;
 		}
 	}
 

@@ -41,18 +41,12 @@ public class nezumi : MonoBehaviour
 		Camera.main.WorldToScreenPoint(transform.position);
 		Vector3 position = new Vector3(mx, my, 10f);
 		Vector2 worldPoint = Camera.main.ScreenToWorldPoint(position);
-		float x = worldPoint.x;
 		Vector3 positionX = transform.position;
-		float newX;
-		positionX.x = (newX = x);
-		Vector3 newPositionX;
-		transform.position = (newPositionX = positionX);
-		float y = worldPoint.y;
+		positionX.x = worldPoint.x;
+		transform.position = positionX;
 		Vector3 positionY = transform.position;
-		float newY;
-		positionY.y = (newY = y);
-		Vector3 newPositionY;
-		transform.position = (newPositionY = positionY);
+		positionY.y = worldPoint.y;
+		transform.position = positionY;
 		p = (int)mausuno;
 	}
 

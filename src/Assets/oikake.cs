@@ -39,21 +39,15 @@ public class oikake : MonoBehaviour
 		Vector2 worldPoint = Camera.main.ScreenToWorldPoint(position);
 		if (!(worldPoint.y >= transform.position.y))
 		{
-			float y = transform.position.y - 0.5f;
 			Vector3 current = transform.position;
-			float newY;
-			current.y = (newY = y);
-			Vector3 newPosition;
-			transform.position = (newPosition = current);
+			current.y = transform.position.y - 0.5f;
+			transform.position = current;
 		}
 		if (!(worldPoint.y <= transform.position.y))
 		{
-			float y = transform.position.y + 0.5f;
 			Vector3 current = transform.position;
-			float newY;
-			current.y = (newY = y);
-			Vector3 newPosition;
-			transform.position = (newPosition = current);
+			current.y = transform.position.y + 0.5f;
+			transform.position = current;
 		}
 		p = (int)mausuno;
 	}
