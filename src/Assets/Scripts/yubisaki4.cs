@@ -105,30 +105,22 @@ public class yubisaki4 : UnityEngine.MonoBehaviour
 
 		// 押されたとき
 		if (osu == 1) {
-			float _temp0 = mpos.x - mmx;
-			UnityEngine.Vector3 _temp1 = this.transform.position;
-			float _temp2;
-			_temp1.x = _temp2 = _temp0;
-			this.transform.position = _temp1;
-			float _temp5 = mpos.y - mmy;
-			UnityEngine.Vector3 _temp3 = this.transform.position;
-			float _temp4;
-			_temp3.y = _temp4 = _temp5;
-			this.transform.position = _temp3;
+			UnityEngine.Vector3 positionX = this.transform.position;
+			positionX.x = mpos.x - mmx;
+			this.transform.position = positionX;
+			UnityEngine.Vector3 positionY = this.transform.position;
+			positionY.y = mpos.y - mmy;
+			this.transform.position = positionY;
 
 		}
 
 		if (osu == 5) {
-			float _temp6 = karax;
-			UnityEngine.Vector3 _temp7 = this.transform.position;
-			float _temp8;
-			_temp7.x = _temp8 = _temp6;
-			this.transform.position = _temp7;
-			float _temp11 = karay;
-			UnityEngine.Vector3 _temp9 = this.transform.position;
-			float _temp10;
-			_temp9.y = _temp10 = _temp11;
-			this.transform.position = _temp9;
+			UnityEngine.Vector3 positionX = this.transform.position;
+			positionX.x = karax;
+			this.transform.position = positionX;
+			UnityEngine.Vector3 positionY = this.transform.position;
+			positionY.y = karay;
+			this.transform.position = positionY;
 			osu = 0;
 		}
 		//押されたときポインタと指の位置を比べる

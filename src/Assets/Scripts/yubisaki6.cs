@@ -71,14 +71,12 @@ public class yubisaki6 : UnityEngine.MonoBehaviour
 
 		// 押されたとき
 		if (osu == 1) {
-			UnityEngine.Vector3 _temp1 = this.transform.position;
-			float _temp2;
-			_temp1.x = _temp2 = p.x;
-			this.transform.position = _temp1;
-			UnityEngine.Vector3 _temp3 = this.transform.position;
-			float _temp4;
-			_temp3.y = _temp4 = p.y;
-			this.transform.position = _temp3;
+			UnityEngine.Vector3 positionX = this.transform.position;
+			positionX.x = p.x;
+			this.transform.position = positionX;
+			UnityEngine.Vector3 positionY = this.transform.position;
+			positionY.y = p.y;
+			this.transform.position = positionY;
 
 		}
 		

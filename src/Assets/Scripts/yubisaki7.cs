@@ -19,21 +19,15 @@ public class yubisaki7 : UnityEngine.MonoBehaviour
 
 		if (osu > 0) {
 			if (!(this.transform.localScale.x <= 0.1f)) {
-				float _temp5 = this.transform.localScale.x - 0.1f;
-				UnityEngine.Vector3 _temp6 = this.transform.localScale;
-				float _temp7;
-				_temp6.x = _temp7 = _temp5;
-				this.transform.localScale = _temp6;
-				float _temp8 = this.transform.localScale.y - 0.1f;
-				UnityEngine.Vector3 _temp9 = this.transform.localScale;
-				float _temp10;
-				_temp9.y = _temp10 = _temp8;
-				this.transform.localScale = _temp9;
-				float _temp11 = this.transform.localScale.z - 0.1f;
-				UnityEngine.Vector3 _temp12 = this.transform.localScale;
-				float _temp13;
-				_temp12.z = _temp13 = _temp11;
-				this.transform.localScale = _temp12;
+				UnityEngine.Vector3 scaleX = this.transform.localScale;
+				scaleX.x = this.transform.localScale.x - 0.1f;
+				this.transform.localScale = scaleX;
+				UnityEngine.Vector3 scaleY = this.transform.localScale;
+				scaleY.y = this.transform.localScale.y - 0.1f;
+				this.transform.localScale = scaleY;
+				UnityEngine.Vector3 scaleZ = this.transform.localScale;
+				scaleZ.z = this.transform.localScale.z - 0.1f;
+				this.transform.localScale = scaleZ;
 				}
 				iro = (float)(iro -0.01);
 			if (!(this.transform.localScale.x >= 0.1f)) {

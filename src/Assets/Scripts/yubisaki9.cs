@@ -48,25 +48,19 @@ public class yubisaki9 : UnityEngine.MonoBehaviour
 		if (osu > 0) {
 
 			if (!(this.transform.localScale.x <= 0.1f)) {
-				float _temp5 = this.transform.localScale.x - 0.1f;
-				UnityEngine.Vector3 _temp6 = this.transform.localScale;
-				float _temp7;
-				_temp6.x = _temp7 = _temp5;
-				this.transform.localScale = _temp6;
+				UnityEngine.Vector3 scaleX = this.transform.localScale;
+				scaleX.x = this.transform.localScale.x - 0.1f;
+				this.transform.localScale = scaleX;
 			}
 			if (!(this.transform.localScale.y <= 0.1f)) {
-				float _temp8 = this.transform.localScale.y - 0.1f;
-				UnityEngine.Vector3 _temp9 = this.transform.localScale;
-				float _temp10;
-				_temp9.y = _temp10 = _temp8;
-				this.transform.localScale = _temp9;
+				UnityEngine.Vector3 scaleY = this.transform.localScale;
+				scaleY.y = this.transform.localScale.y - 0.1f;
+				this.transform.localScale = scaleY;
 			}
 			if (!(this.transform.localScale.z <= 0.1f)) {
-				float _temp11 = this.transform.localScale.z - 0.1f;
-				UnityEngine.Vector3 _temp12 = this.transform.localScale;
-				float _temp13;
-				_temp12.z = _temp13 = _temp11;
-				this.transform.localScale = _temp12;
+				UnityEngine.Vector3 scaleZ = this.transform.localScale;
+				scaleZ.z = this.transform.localScale.z - 0.1f;
+				this.transform.localScale = scaleZ;
 			}
 			iro = (float)(iro -0.01);
 			if (!(this.transform.localScale.x >= 0.1f)) {
@@ -100,22 +94,18 @@ public class yubisaki9 : UnityEngine.MonoBehaviour
 		if (obj == null) {
 		}
 		else{
-			float _temp1 = this.transform.position.x+0.05f;
-			UnityEngine.Vector3 _temp2 = this.transform.position;
-			float _temp3;
-			_temp2.x = _temp3 = _temp1;
-			this.transform.position = _temp2;
+			UnityEngine.Vector3 positionX = this.transform.position;
+			positionX.x = this.transform.position.x+0.05f;
+			this.transform.position = positionX;
 			this.hukusei();
 			}
 		beruto2 obj2 = ((beruto2)(collider.GetComponent(typeof(beruto2))));	
 		if (obj2 == null) {
 			return ;
 		}
-		float _temp50 = this.transform.position.x-0.05f;
-		UnityEngine.Vector3 _temp51 = this.transform.position;
-		float _temp52;
-		_temp51.x = _temp52 = _temp50;
-		this.transform.position = _temp51;
+		UnityEngine.Vector3 positionX2 = this.transform.position;
+		positionX2.x = this.transform.position.x-0.05f;
+		this.transform.position = positionX2;
 		this.hukusei();
 	}
 	public virtual  void  OnTriggerEnter ( UnityEngine.Collider collider  )
