@@ -11,7 +11,7 @@ public class deru : MonoBehaviour {
 	{
 		GameObject a = GameObject.Find ("tamago");
         bure = Random.Range (-0.5f, 0.5f);
-		a = (GameObject)Instantiate (a, new Vector3 (this.transform.position.x + bure, this.transform.position.y, this.transform.position.z), Quaternion.identity);
+		Instantiate (a, new Vector3 (this.transform.position.x + bure, this.transform.position.y, this.transform.position.z), Quaternion.identity);
 		
 	}
 	

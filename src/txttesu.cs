@@ -6,7 +6,7 @@ public class txttesu : MonoBehaviour {
 	
 	// Use this for initialization
 	public virtual void Start () {
-		TextAsset pppHako =  (TextAsset)Instantiate((TextAsset)Resources.Load("kiokuhako", typeof(TextAsset)));
+		TextAsset pppHako =  (TextAsset)Instantiate(Resources.Load("kiokuhako", typeof(TextAsset)));
 		ppp = pppHako.text;
 	}
 	

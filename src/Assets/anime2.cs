@@ -32,13 +32,13 @@ public class anime2 : MonoBehaviour
 
 	public virtual void on ()
 	{
-		var go = this.transform.Find ("coa").gameObject as GameObject;
+		var go = this.transform.Find ("coa").gameObject;
 		go.SetActiveRecursively (true);
 	}
 
 	public virtual void off ()
 	{
-		var go = this.transform.Find ("coa").gameObject as GameObject;
+		var go = this.transform.Find ("coa").gameObject;
 		go.SetActiveRecursively (false);
 	}
 

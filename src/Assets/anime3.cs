@@ -25,7 +25,7 @@ public class anime3 : MonoBehaviour
 	public virtual void hukusei ()
 	{
 		var prefab = GameObject.Find ("buhin002");
-		prefab = Instantiate (prefab, new Vector3 (this.transform.position.x, this.transform.position.y, 0), Quaternion.identity) as GameObject;
+		Instantiate (prefab, new Vector3 (this.transform.position.x, this.transform.position.y, 0), Quaternion.identity);
 		var scale = this.transform.localScale;
 		scale.x = this.transform.localScale.x + 0.5f;
 		scale.y = this.transform.localScale.y + 0.5f;

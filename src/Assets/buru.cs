@@ -15,7 +15,7 @@ public class buru : MonoBehaviour
 	public virtual void hukusei ()
 	{
 		var prefab = GameObject.Find ("get");
-		prefab = Instantiate (prefab, new Vector3 (this.transform.position.x, this.transform.position.y, 0), Quaternion.identity) as GameObject;
+		Instantiate (prefab, new Vector3 (this.transform.position.x, this.transform.position.y, 0), Quaternion.identity);
 	}
 
 	public new virtual void Start ()

@@ -25,8 +25,8 @@ public class namida : MonoBehaviour
 
 	public virtual void hukusei()
 	{
-		GameObject gameObject = GameObject.Find("buhin003");
-		gameObject = (GameObject)Instantiate((UnityEngine.Object)gameObject, new Vector3(transform.position.x, transform.position.y, 0f), Quaternion.identity);
+		GameObject prefab = GameObject.Find("buhin003");
+		Instantiate(prefab, new Vector3(transform.position.x, transform.position.y, 0f), Quaternion.identity);
 	}
 
 	public virtual void Update()

@@ -51,15 +51,15 @@ public class teki_sute : MonoBehaviour {
 	
 	
 void hukusei(){ 
-GameObject uni煙=GameObject.Find("kemuri") as GameObject;
+GameObject uni煙=GameObject.Find("kemuri");
 		
-uni煙=Instantiate(uni煙,transform.position,Quaternion.identity)as GameObject;
+Instantiate(uni煙,transform.position,Quaternion.identity);
 }
 
 void hukusei2(){ 
-GameObject uni破片=GameObject.Find("butukaru") as GameObject;
+GameObject uni破片=GameObject.Find("butukaru");
 		
-uni破片=Instantiate(uni破片,transform.position,Quaternion.identity)as GameObject;
+Instantiate(uni破片,transform.position,Quaternion.identity);
 }
 
 
@@ -67,7 +67,7 @@ void atk(){
 	//烏の敵出現
 
 
-GameObject uniカラスの攻=GameObject.Find("dame") as GameObject;
+GameObject uniカラスの攻=GameObject.Find("dame");
 			uniカラスの攻= Instantiate (uniカラスの攻, new Vector3 (this.transform.position.x, this.transform.position.y-4,this.transform.position.z), Quaternion.identity) as GameObject;
 	uniカラスの攻= Instantiate (uniカラスの攻, new Vector3 (this.transform.position.x, this.transform.position.y,this.transform.position.z), Quaternion.identity) as GameObject;
 }

@@ -12,7 +12,7 @@ public class yubisaki8 : UnityEngine.MonoBehaviour
 	public virtual  void  hukusei ()
 	{
 		UnityEngine.GameObject obj = UnityEngine.GameObject.Find("buhin005");
-		obj = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(obj, new UnityEngine.Vector3(this.transform.position.x, this.transform.position.y, this.transform.position.z), UnityEngine.Quaternion.identity)));
+		UnityEngine.Object.Instantiate(obj, new UnityEngine.Vector3(this.transform.position.x, this.transform.position.y, this.transform.position.z), UnityEngine.Quaternion.identity);
 	}
 	
 	public virtual  void  Update ()

@@ -19,7 +19,7 @@ public class yubisaki9 : UnityEngine.MonoBehaviour
 		pp++;
 		if (pp % 15==0) {
 			UnityEngine.GameObject obj = UnityEngine.GameObject.Find("awa");
-			obj = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(obj, new UnityEngine.Vector3(this.transform.position.x, this.transform.position.y - hankei, this.transform.position.z - 1), UnityEngine.Quaternion.identity)));
+			UnityEngine.Object.Instantiate(obj, new UnityEngine.Vector3(this.transform.position.x, this.transform.position.y - hankei, this.transform.position.z - 1), UnityEngine.Quaternion.identity);
 		}
 	}
 	public virtual  void  oto ()

@@ -44,8 +44,8 @@ public class doanobu : UnityEngine.MonoBehaviour
 		if (koukaon) {
 			UnityEngine.AudioSource.PlayClipAtPoint(koukaon, this.transform.position);
 		}
-		UnityEngine.Transform obj2 = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(butu, this.transform.position, UnityEngine.Quaternion.identity)));
-		UnityEngine.Transform obj3 = ((UnityEngine.Transform)(UnityEngine.Object.Instantiate(butu2, this.transform.position, UnityEngine.Quaternion.identity)));
+		UnityEngine.Object.Instantiate(butu, this.transform.position, UnityEngine.Quaternion.identity);
+		UnityEngine.Object.Instantiate(butu2, this.transform.position, UnityEngine.Quaternion.identity);
 		UnityEngine.Object.Destroy(this.gameObject);
 	}
 	

@@ -16,7 +16,7 @@ public class Gan : UnityEngine.MonoBehaviour
 	public virtual  void  hukusei ()
 	{
 		UnityEngine.GameObject obj = UnityEngine.GameObject.Find("tama_p");
-		obj = ((UnityEngine.GameObject)(UnityEngine.Object.Instantiate(obj, this.transform.position, UnityEngine.Quaternion.identity)));
+		UnityEngine.Object.Instantiate(obj, this.transform.position, UnityEngine.Quaternion.identity);
 	}
 	
 	public virtual  void  FixedUpdate ()

@@ -9,13 +9,13 @@ public class hidarikara : MonoBehaviour {
 	}
 
 	public virtual  void hukusei() {
-	var poitionObject = GameObject.Find("mukikaeru2");
-	GameObject lancher=Instantiate(poitionObject,new Vector3(transform.position.x,transform.position.y,transform.position.z),Quaternion.identity)as GameObject;
+	var prefab = GameObject.Find("mukikaeru2");
+	Instantiate(prefab,new Vector3(transform.position.x,transform.position.y,transform.position.z),Quaternion.identity);
 	
 	}
 	public virtual  void hukusei2() {
-		var poitionObject = GameObject.Find("mukikaeru3");
-		GameObject lancher=Instantiate(poitionObject,new Vector3(transform.position.x,transform.position.y,transform.position.z),Quaternion.identity)as GameObject;
+		var prefab = GameObject.Find("mukikaeru3");
+		Instantiate(prefab,new Vector3(transform.position.x,transform.position.y,transform.position.z),Quaternion.identity);
 		
 	}
 	public virtual  void OnTriggerEnter( Collider collider   ){

@@ -21,8 +21,8 @@ public class katamari : MonoBehaviour {
 	public virtual  void hukusei () {
 		pp=pp+1;
 		if(pp%15==0){
-			var poitionObject = GameObject.Find("awa");
-			GameObject lancher=Instantiate(poitionObject,new Vector3(transform.position.x,transform.position.y-hankei,transform.position.z),Quaternion.identity)as GameObject;
+			var prefab = GameObject.Find("awa");
+			Instantiate(prefab,new Vector3(transform.position.x,transform.position.y-hankei,transform.position.z),Quaternion.identity);
 		}
 	}
 	public virtual  void OnTriggerStay( Collider collider   ){

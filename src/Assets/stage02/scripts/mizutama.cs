@@ -9,8 +9,8 @@ public class mizutama : MonoBehaviour {
 	}
 	
 	public virtual  void hukusei () {
-		var poitionObject = GameObject.Find("buhin004");
-				GameObject lancher=Instantiate(poitionObject,new Vector3(transform.position.x,transform.position.y,0),Quaternion.identity)as GameObject;
+		var prefab = GameObject.Find("buhin004");
+				Instantiate(prefab,new Vector3(transform.position.x,transform.position.y,0),Quaternion.identity);
 	}
 	
 	public virtual  void Start () {
