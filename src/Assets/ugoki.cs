@@ -44,7 +44,7 @@ public class ugoki : MonoBehaviour
  int maey; //整数を設定
  
      float pppp=0f; 
-		int ppppp=0; 
+		int horobi=0; 
 		
 		public int imano; 
 		public int imano2; 
@@ -94,9 +94,9 @@ hp=1000;
  if(muki ==4){muki =0;}
  }
 
-  if(muki==98){ppppp++;}
-  if(muki==99){ppppp++;}
-  if(ppppp>20){muki =97;}
+  if(muki==98){horobi++;}
+  if(muki==99){horobi++;}
+  if(horobi>20){muki =97;}
   if(muki==97){  //ほろんできせる
  	transform.localScale -= new Vector3(0.01f,0,0);
 		transform.localScale -= new Vector3(0,0.01f,0);
@@ -247,29 +247,29 @@ if(muki==1){transform.position -= new Vector3(0.005f,0,0);}
 			
 			
 			hp--;
-			var kakudai = collider.GetComponent<hidarimuke>();		
-			if (kakudai != null) {if(muki==0){ muki =1;
+			var hidarimuke = collider.GetComponent<hidarimuke>();		
+			if (hidarimuke != null) {if(muki==0){ muki =1;
 			
 			omakegame01.hp=omakegame01.hp-2; //減る  
 			}			}
 		
 		
-			var kakudai2 = collider.GetComponent<migimuke>();		
-			if (kakudai2 != null) {if(muki==1){ muki =0;
+			var migimuke = collider.GetComponent<migimuke>();		
+			if (migimuke != null) {if(muki==1){ muki =0;
 			
 			omakegame01.hp=omakegame01.hp-2; //減る  
 			}			}
 		
-			var kakudai3 = collider.GetComponent<mokutekiti>();		
+			var mokutekiti = collider.GetComponent<mokutekiti>();		
 			
-				if (kakudai3 != null) {
+				if (mokutekiti != null) {
 			 muki=10 ;anime.bamen=1; if(kuria==0){if(koukaon){		
 		audio.clip = koukaon2; 
 		audio.Play ();}kuria=1;}}
 				   
 				  
-				   var kakudai8 = collider.GetComponent<dame>();		
-			if (kakudai8 != null) {
+				   var dame = collider.GetComponent<dame>();		
+			if (dame != null) {
 			        if(muki == 0||muki == 1){
    if(koukaon){        	
      omakegame01.hp=0;
@@ -282,8 +282,8 @@ if(muki==1){transform.position -= new Vector3(0.005f,0,0);}
         }
    				   
 				   
-				   var kakudai9 = collider.GetComponent<buru>();		
-			if (kakudai9 != null) {
+				   var buru = collider.GetComponent<buru>();		
+			if (buru != null) {
 				 Destroy(collider.gameObject);//壊れる
 			  }
 			
