@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 13 to 18: the 3D part, the mouse followers, the ambient animation, the music, the save counter and the text resource.
+// The 3D part, the mouse followers, the ambient animation, the music, the save counter and the text resource.
 public class Map : Play
 {
 	static void Floor()

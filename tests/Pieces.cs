@@ -2,7 +2,7 @@ using System;
 using UnityEngine;
 using Xunit;
 
-// Jobs 9 and 10: the pieces that the player clicks, and the stage's spawners and effects.
+// The pieces that the player clicks, and the stage's spawners and effects.
 public class Pieces : Play
 {
 	static void Hud()

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 5 to 8, 11 and 12: the story, a stage's HUD, the mushroom, the clear, the score attack and the ending.
+// The story, a stage's HUD, the mushroom, the clear, the score attack and the ending.
 public class Stage : Play
 {
 	// The mushroom as a stage holds it: its body, marked onoff, and its foot below it.

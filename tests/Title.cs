@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Jobs 1 to 4: the title level, its menu, the stage select and the title's pieces.
+// The title level, its menu, the stage select and the title's pieces.
 public class Title : Play
 {
 	int built;
