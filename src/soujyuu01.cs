@@ -48,8 +48,8 @@ public class soujyuu01 : MonoBehaviour {
 		if (Physics.Raycast(transform.position , new Vector3 (0, -0.5f, -0.1f), 4)) {asimoto += 1;}
 		if (Physics.Raycast(transform.position , new Vector3 (0.1f, -0.5f, 0.1f), 4)) {asimoto += 1;}
 		if (Physics.Raycast(transform.position , new Vector3 (-0.1f, -0.5f, -0.1f), 4)) {asimoto += 1;}
-		if (Physics.Raycast(transform.position , new Vector3 (0.1f, -0.5f, 0.1f), 4)) {asimoto += 1;}
-		if (Physics.Raycast(transform.position , new Vector3 (-0.1f, -0.5f, -0.1f), 4)) {asimoto += 1;}
+		if (Physics.Raycast(transform.position , new Vector3 (0.1f, -0.5f, -0.1f), 4)) {asimoto += 1;}
+		if (Physics.Raycast(transform.position , new Vector3 (-0.1f, -0.5f, 0.1f), 4)) {asimoto += 1;}
 		
 
 
@@ -95,9 +95,9 @@ if (idouhou == 1) {
 			if (kakudo2 == 0) {if (kakudo1 > 0 && kakudo1 < 180) {yajirusi = 2;} else {yajirusi = 1;} transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z + ryou);}
 			if (kakudo2 == 45) {if (kakudo1 > 45 && kakudo1 < 225) {yajirusi = 2;} else {yajirusi = 1;} transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z + ryou*0.6f); transform.position = new Vector3(transform.position.x + ryou*0.6f, transform.position.y, transform.position.z);}
 			if (kakudo2 == 90) {if (kakudo1 > 90 && kakudo1 < 270) {yajirusi = 2;} else {yajirusi = 1;} transform.position = new Vector3(transform.position.x + ryou, transform.position.y, transform.position.z);}
-			if (kakudo2 == 135) {if (kakudo1 > 135 && kakudo1 < 225) {yajirusi = 2;} else {yajirusi = 1;} transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z -  ryou*0.6f);  transform.position = new Vector3(transform.position.x + ryou*0.6f, transform.position.y, transform.position.z);}
+			if (kakudo2 == 135) {if (kakudo1 > 135 && kakudo1 < 315) {yajirusi = 2;} else {yajirusi = 1;} transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z -  ryou*0.6f);  transform.position = new Vector3(transform.position.x + ryou*0.6f, transform.position.y, transform.position.z);}
 			if (kakudo2 == 180) {if (kakudo1 > 180 && kakudo1 < 360) {yajirusi = 2;} else {yajirusi = 1;} transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z -  ryou);}
-			if (kakudo2 == 225) {if (kakudo1 > 225 && kakudo1 < 315) {yajirusi = 2;} else {yajirusi = 1;} transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z - ryou*0.6f); transform.position = new Vector3(transform.position.x - ryou*0.6f, transform.position.y, transform.position.z);}
+			if (kakudo2 == 225) {if (kakudo1 > 225 || kakudo1 < 45) {yajirusi = 2;} else {yajirusi = 1;} transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z - ryou*0.6f); transform.position = new Vector3(transform.position.x - ryou*0.6f, transform.position.y, transform.position.z);}
 			if (kakudo2 == 270) {if (kakudo1 > 270 || kakudo1 < 90) {yajirusi = 2;} else {yajirusi = 1;} transform.position = new Vector3(transform.position.x -  ryou, transform.position.y, transform.position.z);}
 			if (kakudo2 == 315) {if (kakudo1 > 315 || kakudo1 < 135) {yajirusi = 2;} else {yajirusi = 1;} transform.position = new Vector3(transform.position.x, transform.position.y, transform.position.z + ryou*0.6f);   transform.position = new Vector3(transform.position.x - ryou*0.6f, transform.position.y, transform.position.z);}
 

@@ -38,8 +38,8 @@ public class soujyuu02 : MonoBehaviour {
 		if (Physics.Raycast(transform.position , new Vector3 (0, -0.5f, -0.1f), 4)) {asimoto2 += 1;}
 		if (Physics.Raycast(transform.position , new Vector3 (0.1f, -0.5f, 0.1f), 4)) {asimoto2 += 1;}
 		if (Physics.Raycast(transform.position , new Vector3 (-0.1f, -0.5f, -0.1f), 4)) {asimoto2 += 1;}
-		if (Physics.Raycast(transform.position , new Vector3 (0.1f, -0.5f, 0.1f), 4)) {asimoto2 += 1;}
-		if (Physics.Raycast(transform.position , new Vector3 (-0.1f, -0.5f, -0.1f), 4)) {asimoto2 += 1;}
+		if (Physics.Raycast(transform.position , new Vector3 (0.1f, -0.5f, -0.1f), 4)) {asimoto2 += 1;}
+		if (Physics.Raycast(transform.position , new Vector3 (-0.1f, -0.5f, 0.1f), 4)) {asimoto2 += 1;}
 		
 		
 		if (Input.GetButton ("Jump")) {jump_osu = 1;} else {jump_osu = 0;}

@@ -35,6 +35,16 @@ public class Map : Play
 		Assert.Equal(-10, Physics.gravity.y);
 		Assert.Equal("jump2", Engine.sounds[1]);
 		Assert.True(climber.transform.position.y > 2);
+
+		// On the corner of a ledge that runs off along +x and -z, four rays find it and the player jumps.
+		var ledge = Make("gake", 504.95f, -2, -4.95f);
+		ledge.transform.localScale = new Vector3(10, 1, 10);
+		ledge.AddComponent<Collider>();
+		Piece<soujyuu01>("jibun3", 500).koukaon = Clip("jump3");
+		var corner = Piece<soujyuu02>("jibun4", 500);
+		Frames(1);
+		Assert.Equal("jump3", Engine.sounds[Engine.sounds.Count - 1]);
+		Assert.Equal(3, corner.asimoto2);
 	}
 
 	[Fact]
@@ -53,6 +63,17 @@ public class Map : Play
 		Input.axes["Vertical"] = 0;
 		Frames(2);
 		Assert.Equal(2, player.transform.position.x, 3);
+
+		// Down-right from 270 and down-left from 0 turn the short way round.
+		player.transform.eulerAngles = new Vector3(0, 270, 0);
+		Input.axes["Horizontal"] = 1;
+		Input.axes["Vertical"] = -1;
+		Frames(1);
+		Assert.Equal(260, player.transform.eulerAngles.y, 1);
+		player.transform.eulerAngles = new Vector3(0, 0, 0);
+		Input.axes["Horizontal"] = -1;
+		Frames(1);
+		Assert.Equal(350, player.transform.eulerAngles.y, 1);
 	}
 
 	[Fact]
