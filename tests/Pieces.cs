@@ -100,6 +100,14 @@ public class Pieces : Play
 			Assert.Equal(-2, piece.transform.position.x, 3);
 			piece.transform.position = new Vector3(10, 10, 0);
 		}
+
+		// Moved since its last sampled place, the piece is still taken where it is.
+		slide.transform.position = new Vector3(5, 0, 0);
+		Over(slide.gameObject);
+		Frames(1);
+		Input.mouse[0] = true;
+		Frames(4);
+		Assert.Equal(new Vector3(5, 0, 0), slide.transform.position);
 	}
 
 	[Fact]
@@ -223,8 +231,10 @@ public class Pieces : Play
 		Frames(11);
 		Assert.Equal(new[] { "pota" }, Engine.sounds);
 		Assert.True(copy);
+		copy.transform.localScale = new Vector3(1.2f, 1.2f, 1.2f);
 		Frames(1);
 		Assert.False(copy);
+		Assert.Equal(1, Count("buhin004(Clone)"));
 		Assert.Equal(-10, GameObject.Find("buhin004(Clone)").transform.position.x);
 		Assert.True(drop);
 

@@ -140,8 +140,8 @@ public class yubisaki4 : UnityEngine.MonoBehaviour
 				ox = this.transform.position.x;
 				oy = this.transform.position.y;
 						
-				mmx = mpos.x - sx;
-				mmy = mpos.y - sy;
+				mmx = mpos.x - ox;
+				mmy = mpos.y - oy;
 				
 				osu = 1;
 			}

@@ -28,6 +28,7 @@ public class mizutama : MonoBehaviour {
 		if(p>12){ 
 			hukusei ();
 			Destroy(gameObject); 
+			return;
 		}
 			
 		Vector3 scale = transform.localScale;
