@@ -184,6 +184,16 @@ public class Stage : Play
 		Assert.True(mushroom.transform.localScale.x < 0.2f);
 		Frames(20);
 		Assert.True(Gone(mushroom));
+
+		// Without the dying sound it still walks to its own sound and still empties the hp.
+		Engine.sounds.Clear();
+		Mushroom(0, 0).koukaon = null;
+		omakegame01.hp = 100;
+		ugoki.botan = 1;
+		Frames(5);
+		Assert.Equal(99, ugoki.muki);
+		Assert.Equal(0, omakegame01.hp);
+		Assert.Equal(new[] { "aruku" }, Engine.sounds);
 	}
 
 	[Fact]
@@ -206,6 +216,7 @@ public class Stage : Play
 	public void ReachingTheGoalClearsTheStageAndSavesIt()
 	{
 		Level(4);
+		GameObject.Find("kinoko").GetComponent<ugoki>().koukaon = null;
 		var face = Piece<anime>("kao", 0, 5);
 		face.mate_no05 = new Material { name = "mate_no05" };
 		Box<mokutekiti>("mokutekiti", 3, 0);

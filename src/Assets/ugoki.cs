@@ -73,7 +73,7 @@ public class ugoki : MonoBehaviour
  
  	public void Start ()	
  	{
- 	if(koukaon){		
+ 	if(koukaon3){		
 		audio.clip = koukaon3; 
 		audio.Play ();}
   	        audio.loop = true;	
@@ -263,7 +263,7 @@ if(muki==1){transform.position -= new Vector3(0.005f,0,0);}
 			var mokutekiti = collider.GetComponent<mokutekiti>();		
 			
 				if (mokutekiti != null) {
-			 muki=10 ;anime.bamen=1; if(kuria==0){if(koukaon){		
+			 muki=10 ;anime.bamen=1; if(kuria==0){if(koukaon2){		
 		audio.clip = koukaon2; 
 		audio.Play ();}kuria=1;}}
 				   
@@ -271,8 +271,8 @@ if(muki==1){transform.position -= new Vector3(0.005f,0,0);}
 				   var dame = collider.GetComponent<dame>();		
 			if (dame != null) {
 			        if(muki == 0||muki == 1){
-   if(koukaon){        	
      omakegame01.hp=0;
+   if(koukaon){        	
      audio.loop = false; 
  audio.clip = koukaon;
  audio.Play ();}
